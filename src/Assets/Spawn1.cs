@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Spawn1 : MonoBehaviour {
+
+    public bool active;
+}
