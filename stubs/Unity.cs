@@ -74,7 +74,9 @@ namespace UnityEngine
             activeSelf = value;
         }
 
-        public T GetComponent<T>() where T : Component => components.OfType<T>().FirstOrDefault();
+        public T GetComponent<T>() where T : Component => GetComponents<T>().FirstOrDefault();
+
+        public T[] GetComponents<T>() where T : Component => components.OfType<T>().ToArray();
 
         public T AddComponent<T>() where T : Component, new()
         {

@@ -1,0 +1,80 @@
+// The example host: it does the engine's other part, loading the menu and playing the scenes from commands
+// typed one a line (see the README).
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.UI;
+
+public static class Program
+{
+    const float Dt = 0.02f;
+
+    public static void Main()
+    {
+        Scenes.Register();
+        Application.LoadLevel(0);
+        Run();
+        string line;
+        while ((line = Console.ReadLine()) != null)
+        {
+            Command(line.Trim());
+        }
+    }
+
+    // One frame; a scene that it loads has its first frame too.
+    public static void Run()
+    {
+        if (Engine.Frame(Dt)) Engine.Frame(Dt);
+    }
+
+    public static void Command(string line)
+    {
+        Console.WriteLine("> " + line);
+        var words = line.Split(' ');
+        var behaviours = Engine.objects.SelectMany(o => o.GetComponents<MonoBehaviour>()).ToList();
+        var handler = behaviours.FirstOrDefault(b => b.GetType().GetMethod(line, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly, Type.EmptyTypes) != null);
+        var owners = behaviours.Where(b => b.GetType().GetField(line.Split('=')[0]) != null).ToList();
+        if (words.Length == 2 && words[0] == "wait" && float.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out var seconds))
+        {
+            for (int frame = 0; frame < Math.Round(seconds / Dt); frame++)
+            {
+                Engine.Frame(Dt);
+            }
+        }
+        else if (line == "show")
+        {
+            foreach (var root in Engine.objects.Where(o => o.transform.parent == null))
+            {
+                Show(root.transform, 0);
+            }
+        }
+        else if (line.Contains('=') && owners.Count > 0)
+        {
+            owners.ForEach(b => Scenes.Set(b, line));
+            Run();
+        }
+        else if (handler != null)
+        {
+            handler.GetType().GetMethod(line).Invoke(handler, null);
+            Run();
+        }
+        else
+        {
+            Console.WriteLine("unknown command: " + line);
+        }
+    }
+
+    // The active objects as an indented tree, each with its Text's text.
+    static void Show(Transform shown, int depth)
+    {
+        if (!shown.gameObject.activeSelf) return;
+        var text = shown.GetComponent<Text>();
+        Console.WriteLine(new string(' ', 2 * depth) + shown.gameObject.name + (text != null ? ": " + text.text : ""));
+        for (int i = 0; i < shown.childCount; i++)
+        {
+            Show(shown.GetChild(i), depth + 1);
+        }
+    }
+}
