@@ -14,13 +14,19 @@ public static class Program
     public static void Main()
     {
         Scenes.Register();
-        Application.LoadLevel(0);
-        Run();
+        Load(0);
         string line;
         while ((line = Console.ReadLine()) != null)
         {
             Command(line.Trim());
         }
+    }
+
+    // As the game loads a scene: at the end of a frame, then the scene's first frame.
+    public static void Load(int scene)
+    {
+        Application.LoadLevel(scene);
+        Run();
     }
 
     // One frame; a scene that it loads has its first frame too.
@@ -34,7 +40,7 @@ public static class Program
         Console.WriteLine("> " + line);
         var words = line.Split(' ');
         var behaviours = Engine.objects.SelectMany(o => o.GetComponents<MonoBehaviour>()).ToList();
-        var handler = behaviours.FirstOrDefault(b => b.GetType().GetMethod(line, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly, Type.EmptyTypes) != null);
+        var handler = behaviours.Select(b => (behaviour: b, method: b.GetType().GetMethod(line, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly, Type.EmptyTypes))).FirstOrDefault(h => h.method != null);
         var owners = behaviours.Where(b => b.GetType().GetField(line.Split('=')[0]) != null).ToList();
         if (words.Length == 2 && words[0] == "wait" && float.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out var seconds))
         {
@@ -55,9 +61,9 @@ public static class Program
             owners.ForEach(b => Scenes.Set(b, line));
             Run();
         }
-        else if (handler != null)
+        else if (handler.method != null)
         {
-            handler.GetType().GetMethod(line).Invoke(handler, null);
+            handler.method.Invoke(handler.behaviour, null);
             Run();
         }
         else

@@ -25,8 +25,9 @@ public static class Scenes
     {
         foreach (var pair in values.Split(' '))
         {
-            var field = target.GetType().GetField(pair.Split('=')[0]);
-            field.SetValue(target, Convert.ChangeType(pair.Split('=')[1], field.FieldType, CultureInfo.InvariantCulture));
+            var parts = pair.Split('=');
+            var field = target.GetType().GetField(parts[0]);
+            field.SetValue(target, Convert.ChangeType(parts[1], field.FieldType, CultureInfo.InvariantCulture));
         }
     }
 

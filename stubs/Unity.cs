@@ -191,7 +191,7 @@ namespace UnityEngine
     {
         public void PlayOneShot(AudioClip clip, float volume)
         {
-            Console.WriteLine("sound: " + clip.name);
+            PlayClipAtPoint(clip, transform.position, volume);
         }
 
         public static void PlayClipAtPoint(AudioClip clip, Vector3 position, float volume)

@@ -112,7 +112,7 @@ public class LevelTests : Play
         Assert.Equal((2, "20/100"), (Scene, Text("OchText")));
         Do("backlev");
         Assert.Equal(0, Scene);
-        Load(18);
+        Program.Load(18);
         Do("win=true", "nextlev");
         Assert.Equal(18, Scene);
     }

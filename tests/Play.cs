@@ -22,14 +22,7 @@ public abstract class Play
     {
         PlayerPrefs.DeleteAll();
         Console.SetOut(printed);
-        Load(0);
-    }
-
-    // As the game loads a scene: at the end of a frame, then the scene's first frame.
-    protected static void Load(int scene)
-    {
-        Application.LoadLevel(scene);
-        Program.Run();
+        Program.Load(0);
     }
 
     // Each command as the example host takes it: a handler is called as its button does, then a frame runs.
