@@ -61,6 +61,10 @@ public static class Program
             owners.ForEach(b => Scenes.Set(b, line));
             Run();
         }
+        else if (handler.method != null && Scenes.buttons.TryGetValue(line, out var button) && !button.activeInHierarchy)
+        {
+            Console.WriteLine("button hidden: " + line);
+        }
         else if (handler.method != null)
         {
             handler.method.Invoke(handler.behaviour, null);

@@ -1,13 +1,17 @@
 // The scenes of the game, built in code in place of Unity's scene files: just the objects, children and
 // components that the scripts look up, and the inspector values that the jobs need.
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using UnityEngine;
 using UnityEngine.UI;
 
 public static class Scenes
 {
-    static readonly string[] numbers = { "One", "Two", "Three", "Four", "Five", "Six", "Seven", "Eight" };
+    static readonly string[] numbers = { "One", "Two", "Three", "Four", "Five", "Six", "Seven", "Eight", "Nine", "Ten", "Eleven", "Twelve", "Thirteen", "Fourteen", "Fifteen", "Sixteen", "Seventeen", "Eighteen" };
+
+    // The loaded scene's OnClick wiring, as its scene file holds it: the button object that calls each handler.
+    public static readonly Dictionary<string, GameObject> buttons = new Dictionary<string, GameObject>();
 
     // Scene 0 is the menu, scenes 1 to 18 the levels, as in the game's build settings.
     public static void Register()
@@ -45,6 +49,12 @@ public static class Scenes
         return made;
     }
 
+    static GameObject Button(string handler, GameObject button)
+    {
+        buttons[handler] = button;
+        return button;
+    }
+
     static Text Label(string name, GameObject parent) => Make(name, parent).AddComponent<Text>();
 
     // A child named after the field of target that holds it; a Text where the field is one.
@@ -59,6 +69,7 @@ public static class Scenes
 
     static void Menu()
     {
+        buttons.Clear();
         var contr = Make("contr", null);
         var menu = contr.AddComponent<minemenecon>();
         contr.AddComponent<AudioSource>();
@@ -74,18 +85,18 @@ public static class Scenes
         Part(menu, "loading", canvas, false);
         for (int n = 1; n <= 18; n++)
         {
-            var button = Make("level" + n, levels);
+            var button = Button("LoadLevel" + numbers[n - 1], Make("level" + n, levels));
             button.AddComponent<butlev>().numlev = n;
             Make("open", button);
             Make("lock", button);
         }
         for (int i = 1; i <= 8; i++)
         {
-            Label("price", Make("tag", Part(menu, "Item" + numbers[i - 1] + "Button", shop)));
-            foreach (var kind in new[] { "ulhp", "ulur" })
+            Label("price", Make("tag", Button("PurchaseItem" + numbers[i - 1], Part(menu, "Item" + numbers[i - 1] + "Button", shop))));
+            foreach (var (kind, handler) in new[] { ("ulhp", "UpgradeHp"), ("ulur", "UpgradeDamage") })
             {
                 var upgrade = Part(menu, kind + i + "g", shop);
-                Make("buy", upgrade);
+                Button(handler + numbers[i - 1], Make("buy", upgrade));
                 Make("owned", upgrade, false);
             }
             Set(menu, $"zenbt{i}={30 * i} ulhp{i}={10 * i} ulhp{i}zen=20 ulur{i}={5 * i} ulur{i}zen=20");
@@ -93,22 +104,22 @@ public static class Scenes
         Part(menu, "money22", shop).AddComponent<Text>();
         Part(menu, "poldamage", shop, rect: true);
         Part(menu, "polarmor", shop, rect: true);
-        Part(menu, "damagebashzen", shop);
-        Part(menu, "armorbashzen", shop);
+        Button("tapdamagebash", Part(menu, "damagebashzen", shop));
+        Button("taparmorbash", Part(menu, "armorbashzen", shop));
         Set(menu, "damagebashmaxlevel=5 armorbashmaxlevel=5");
         for (int level = 1; level <= 5; level++)
         {
             Set(menu, $"znachdamage{level}={10 * level} znacharmor{level}={10 * level} zendamagebashlevel{level}={20 * level} zenarmorbashlevel{level}={20 * level}");
         }
-        foreach (var field in new[] { "BonusTwoTimePanel", "BonusTwoDamagePanel", "ulbon1time" })
+        foreach (var (field, handler) in new[] { ("BonusTwoTimePanel", "ulb2time"), ("BonusTwoDamagePanel", "ulb2uron"), ("ulbon1time", "ultimebon1") })
         {
             var panel = Part(menu, field, bonuses);
             Make("icon", panel);
-            Label("count", Make("level", Label("price", Make("button", panel)).gameObject));
+            Label("count", Make("level", Label("price", Button(handler, Make("button", panel))).gameObject));
         }
-        foreach (var field in new[] { "butb2", "buybonn1" })
+        foreach (var (field, handler) in new[] { ("butb2", "BuyBonusTwo"), ("buybonn1", "buybon1") })
         {
-            var button = Part(menu, field, bonuses);
+            var button = Button(handler, Part(menu, field, bonuses));
             Label("price", button);
             Label("count", button);
         }
@@ -118,6 +129,7 @@ public static class Scenes
 
     static void Level(int n)
     {
+        buttons.Clear();
         Set(Make("Main Camera", null).AddComponent<cameracod>(), "LeftLimit=-10 RightLimit=10 speed=5 min=-0.5 max=0.5 trel=0.5");
         Make("spawner", null).AddComponent<Spawn1>().active = true;
         var canvas = Make("Canvas", null);
@@ -129,7 +141,7 @@ public static class Scenes
         game.click = Clip("click");
         for (int i = 1; i <= 8; i++)
         {
-            var button = Make("botbutton" + i, bots);
+            var button = Button("BuyBot" + i, Make("botbutton" + i, bots));
             button.AddComponent<butbot>().botnumber = i;
             Make("icon", button);
             Make("bar", button, rect: true);
@@ -152,11 +164,13 @@ public static class Scenes
         {
             Part(game, field, upgrades);
         }
+        Button("upspeed", game.zensp.gameObject);
+        Button("upmax", game.zenmx.gameObject);
         var winner = Part(game, "winner", canvas, false);
         Part(game, "winorlos", winner);
         Part(game, "mon", winner);
-        Make("bar", Part(game, "bonuse_1", canvas), rect: true);
-        Part(game, "bbon2", canvas);
+        Make("bar", Button("bonuse1", Part(game, "bonuse_1", canvas)), rect: true);
+        Button("bonuse2", Part(game, "bbon2", canvas));
         Part(game, "bonusse2", canvas, false);
         Part(game, "loading", canvas, false);
     }

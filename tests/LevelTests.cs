@@ -12,7 +12,7 @@ public class LevelTests : Play
     [Fact]
     public void OpeningALevelShowsPricesAndCountsAndStartsTheEnergy()
     {
-        Do("LoadLevelOne");
+        Do("taplevels", "LoadLevelOne");
         Assert.Equal(("10", "1/6", "10", "1/6"), (Game.zensp.text, Game.colsp.text, Game.zenmx.text, Game.colm.text));
         Assert.Equal(("20/100", "5/s"), (Text("OchText"), Text("ochp")));
         Assert.NotNull(BotButton(1));
@@ -27,7 +27,7 @@ public class LevelTests : Play
     [Fact]
     public void SentBotsAppearAtTheSpawnOneAfterAnother()
     {
-        Do("LoadLevelOne", "BuyBot1", "BuyBot1");
+        Do("taplevels", "LoadLevelOne", "BuyBot1", "BuyBot1");
         Assert.Equal("0/100", Text("OchText"));
         Wait(1);
         Assert.Equal("2", BotButton(1).GetChild(2).GetComponent<Text>().text);
@@ -40,13 +40,13 @@ public class LevelTests : Play
     [Fact]
     public void TheEnergyIsUpgradedFiveStepsToSixOfSix()
     {
-        Do("LoadLevelOne");
+        Do("taplevels", "LoadLevelOne");
         var game = Game;
         game.ochk = 1000;
+        Do("ToggleUpgradePanel");
         for (int click = 0; click < 6; click++)
         {
-            game.upspeed();
-            game.upmax();
+            Do("upspeed", "upmax");
         }
         Assert.Equal((700, 10, 200), (game.ochk, game.ochkpl, game.mxochk));
         Assert.Equal(("6/6", "X", "6/6", "X"), (game.colsp.text, game.zensp.text, game.colm.text, game.zenmx.text));
@@ -56,7 +56,7 @@ public class LevelTests : Play
     public void TheBonusesSpendACharge()
     {
         Money(100);
-        Do("buybon1", "BuyBonusTwo", "LoadLevelOne", "bonuse1", "bonuse2", "bonuse2");
+        Do("OpenBonusPanel", "buybon1", "BuyBonusTwo", "taplevels", "LoadLevelOne", "bonuse1", "bonuse2");
         Assert.Equal((0, 0), (Pref("bon1"), Pref("bon2")));
         Assert.True(Game.bonusse2.activeSelf);
         Assert.False(Game.bbon2.activeSelf);
@@ -69,7 +69,7 @@ public class LevelTests : Play
     [Fact]
     public void PanelsToggleAndPauseStopsTheEnergyAndTheSpawning()
     {
-        Do("LoadLevelOne", "ToggleUpgradePanel");
+        Do("taplevels", "LoadLevelOne", "ToggleUpgradePanel");
         Assert.True(Game.upgread.activeSelf);
         Do("ToggleUpgradePanel", "tapmeny");
         Assert.False(Game.upgread.activeSelf);
@@ -88,7 +88,7 @@ public class LevelTests : Play
     [Fact]
     public void AWinPaysAndSavesTheLevelAndALossShowsAnAd()
     {
-        Do("LoadLevelOne", "win=true");
+        Do("taplevels", "LoadLevelOne", "win=true");
         Assert.Equal(("victory", "0 +100"), (Text("winorlos"), Text("mon")));
         Assert.Equal((1, 100), (Pref("lev1"), Pref("money")));
         Assert.False(GameObject.Find("spawner").GetComponent<Spawn1>().active);
@@ -102,7 +102,7 @@ public class LevelTests : Play
     [Fact]
     public void NextLevelRestartAndBackToTheMenu()
     {
-        Do("LoadLevelOne", "nextlev");
+        Do("taplevels", "LoadLevelOne", "nextlev");
         Assert.Equal(1, Scene);
         Do("win=true", "nextlev");
         Assert.Equal((2, "lev2"), (Scene, Game.lev));
@@ -120,7 +120,7 @@ public class LevelTests : Play
     [Fact]
     public void TheCameraPansWithinItsLimitsAndShakes()
     {
-        Do("LoadLevelOne", "MoveLeft");
+        Do("taplevels", "LoadLevelOne", "MoveLeft");
         var camera = GameObject.Find("Main Camera");
         Wait(3);
         Assert.InRange(camera.transform.position.x, -10.1f, -10);

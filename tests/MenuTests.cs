@@ -42,7 +42,7 @@ public class MenuTests : Play
     public void BuyingABotTypeSavesItAndHidesItsButton()
     {
         Money(100);
-        Do("PurchaseItemTwo");
+        Do("OpenBotsPanel", "PurchaseItemTwo");
         Assert.Equal((40, 1), (Pref("money"), Pref("bt2buy")));
         Assert.False(Menu.ItemTwoButton.activeSelf);
         Assert.Contains("sound: buy", printed.ToString());
@@ -52,7 +52,7 @@ public class MenuTests : Play
     public void ABotsHealthAndDamageAreUpgradedOnce()
     {
         Money(100);
-        Do("UpgradeHpOne", "UpgradeHpOne", "UpgradeDamageEight");
+        Do("OpenBotsPanel", "UpgradeHpOne", "UpgradeHpOne", "UpgradeDamageEight");
         Assert.Equal((60, 10, 40), (Pref("money"), Pref("ulhp1tr"), Pref("ulur8tr")));
         Assert.False(Menu.ulhp1g.transform.GetChild(0).gameObject.activeSelf);
         Assert.True(Menu.ulhp1g.transform.GetChild(1).gameObject.activeSelf);
@@ -62,7 +62,7 @@ public class MenuTests : Play
     public void TheBaseIsUpgradedToItsTopLevelAndThePriceTurnsToX()
     {
         Money(1000);
-        Do("tapdamagebash", "tapdamagebash", "tapdamagebash", "tapdamagebash", "tapdamagebash", "taparmorbash");
+        Do("OpenBotsPanel", "tapdamagebash", "tapdamagebash", "tapdamagebash", "tapdamagebash", "tapdamagebash", "taparmorbash");
         Assert.Equal(1000 - 280 - 40, Pref("money"));
         Assert.Equal((5, 50, 2, 20), (Pref("damagebashlevel"), Pref("bashdamage"), Pref("armorbashlevel"), Pref("basharmor")));
         Assert.Equal(("X", "60"), (Menu.damagebashzen.text, Menu.armorbashzen.text));
@@ -73,7 +73,7 @@ public class MenuTests : Play
     public void BonusOneIsBoughtAndItsTimeLengthenedOnce()
     {
         Money(100);
-        Do("buybon1", "ultimebon1", "ultimebon1");
+        Do("OpenBonusPanel", "buybon1", "ultimebon1", "ultimebon1");
         Assert.Equal((45, 1, 2, 5), (Pref("money"), Pref("bon1"), Pref("utimebon1"), Pref("timebon1")));
         Assert.Equal(("1", "X"), (Label(Menu.buybonn1, 1), Label(Menu.ulbon1time, 1, 0)));
     }
@@ -82,7 +82,7 @@ public class MenuTests : Play
     public void BonusTwoIsBoughtAndRaisedToThreeOfThree()
     {
         Money(200);
-        Do("BuyBonusTwo", "ulb2time", "ulb2time", "ulb2time", "ulb2uron", "ulb2uron", "ulb2uron");
+        Do("OpenBonusPanel", "BuyBonusTwo", "ulb2time", "ulb2time", "ulb2time", "ulb2uron", "ulb2uron", "ulb2uron");
         Assert.Equal((0, 1, 3, 5, 3, 30), (Pref("money"), Pref("bon2"), Pref("ultimeb2"), Pref("ulbon2time"), Pref("uluronb2"), Pref("ulbon2uron")));
         Assert.Equal(("X", "3/3", "X", "3/3", "1"), (Label(Menu.BonusTwoTimePanel, 1, 0), Label(Menu.BonusTwoTimePanel, 1, 0, 0, 0), Label(Menu.BonusTwoDamagePanel, 1, 0), Label(Menu.BonusTwoDamagePanel, 1, 0, 0, 0), Label(Menu.butb2, 1)));
     }
@@ -90,7 +90,7 @@ public class MenuTests : Play
     [Fact]
     public void AnUnlockedLevelLoads()
     {
-        Do("LoadLevelOne");
+        Do("taplevels", "LoadLevelOne");
         Assert.Equal((1, "level1"), (SceneManager.GetActiveScene().buildIndex, Application.loadedLevelName));
         Assert.Equal("lev1", Game.lev);
     }

@@ -9,22 +9,27 @@ public class RuleTests : Play
     public void TooLittleMoneyOrTooFewPointsChangesNothing()
     {
         Money(10);
-        Do("PurchaseItemTwo", "UpgradeHpOne", "UpgradeDamageOne", "tapdamagebash", "taparmorbash", "buybon1", "ultimebon1", "BuyBonusTwo", "ulb2time", "ulb2uron");
+        Do("OpenBotsPanel", "PurchaseItemTwo", "UpgradeHpOne", "UpgradeDamageOne", "tapdamagebash", "taparmorbash", "OpenBonusPanel", "buybon1", "ultimebon1", "BuyBonusTwo", "ulb2time", "ulb2uron");
         Assert.Equal(new[] { 10, 0, 0, 0, 1, 1, 0, 1, 0, 1, 1 }, new[] { "money", "bt2buy", "ulhp1tr", "ulur1tr", "damagebashlevel", "armorbashlevel", "bon1", "utimebon1", "bon2", "ultimeb2", "uluronb2" }.Select(Pref));
         Assert.True(Menu.ItemTwoButton.activeSelf);
-        Do("LoadLevelOne");
+        Do("taplevels", "LoadLevelOne", "ToggleUpgradePanel", "ochk=5", "BuyBot1", "upspeed", "upmax");
         var game = Game;
-        game.ochk = 5;
-        game.BuyBot1();
-        game.upspeed();
-        game.upmax();
         Assert.Equal((5, 0, 1, 1), (game.ochk, game.coltime1, game.colupspeed, game.colupmax));
+    }
+
+    [Fact]
+    public void ABoughtBotTypeIsNotChargedTwiceAndOneNotBoughtCannotBeSent()
+    {
+        Money(200);
+        Do("OpenBotsPanel", "PurchaseItemThree", "PurchaseItemThree", "taplevels", "LoadLevelOne", "BuyBot2");
+        Assert.Equal(110, Pref("money"));
+        Assert.Equal("20/100", Text("OchText"));
     }
 
     [Fact]
     public void ALockedLevelDoesNotLoad()
     {
-        Do("LoadLevelTwo");
+        Do("taplevels", "LoadLevelTwo");
         Assert.Equal(0, SceneManager.GetActiveScene().buildIndex);
         Assert.False(Menu.loading.activeSelf);
         Assert.Contains("sound: lock", printed.ToString());
@@ -33,14 +38,14 @@ public class RuleTests : Play
     [Fact]
     public void AReplayedWinPaysMoneyTwoOnly()
     {
-        Do("LoadLevelOne", "win=true", "RestartLevel", "win=true");
+        Do("taplevels", "LoadLevelOne", "win=true", "RestartLevel", "win=true");
         Assert.Equal(("100 +20", 120), (Text("mon"), Pref("money")));
     }
 
     [Fact]
     public void AWonLevelUnlocksTheNextInTheMenu()
     {
-        Do("LoadLevelOne", "win=true", "backlev", "taplevels");
+        Do("taplevels", "LoadLevelOne", "win=true", "backlev", "taplevels");
         Assert.True(GameObject.Find("level2").transform.GetChild(0).gameObject.activeSelf);
         Do("LoadLevelTwo");
         Assert.Equal(2, SceneManager.GetActiveScene().buildIndex);
