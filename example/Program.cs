@@ -58,7 +58,15 @@ public static class Program
         }
         else if (line.Contains('=') && owners.Count > 0)
         {
-            owners.ForEach(b => Scenes.Set(b, line));
+            try
+            {
+                owners.ForEach(b => Scenes.Set(b, line));
+            }
+            catch (Exception)
+            {
+                Console.WriteLine("bad value: " + line);
+                return;
+            }
             Run();
         }
         else if (handler.method != null && Scenes.buttons.TryGetValue(line, out var button) && !button.activeInHierarchy)
@@ -76,15 +84,23 @@ public static class Program
         }
     }
 
-    // The active objects as an indented tree, each with its Text's text.
+    // The active objects as an indented tree, each with its place and size where they are not the usual ones,
+    // and its Text's text.
     static void Show(Transform shown, int depth)
     {
         if (!shown.gameObject.activeSelf) return;
         var text = shown.GetComponent<Text>();
-        Console.WriteLine(new string(' ', 2 * depth) + shown.gameObject.name + (text != null ? ": " + text.text : ""));
+        Console.WriteLine(new string(' ', 2 * depth) + shown.gameObject.name + Vector(" at ", shown.position, 0) + Vector(" scale ", shown.localScale, 1) + (text != null ? ": " + text.text : ""));
         for (int i = 0; i < shown.childCount; i++)
         {
             Show(shown.GetChild(i), depth + 1);
         }
+    }
+
+    // x,y,z in the invariant culture, rounded to two decimals (+ 0 turns -0 into 0); nothing when each is usual.
+    static string Vector(string label, Vector3 vector, float usual)
+    {
+        var parts = new[] { vector.x, vector.y, vector.z };
+        return parts.All(part => part == usual) ? "" : label + string.Join(",", parts.Select(part => (Math.Round(part, 2) + 0).ToString(CultureInfo.InvariantCulture)));
     }
 }
