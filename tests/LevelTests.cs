@@ -77,6 +77,8 @@ public class LevelTests : Play
         Do("tapmeny", "BuyBot1", "TogglePause");
         Assert.False(Game.winner.activeSelf);
         Assert.Equal(0, Time.timeScale);
+        Do("tapmeny");
+        Assert.True(Game.winner.activeSelf);
         Wait(3);
         Assert.Equal("10/100", Text("OchText"));
         Assert.Null(GameObject.Find("bot1(Clone)"));

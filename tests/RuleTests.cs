@@ -12,9 +12,9 @@ public class RuleTests : Play
         Do("OpenBotsPanel", "PurchaseItemTwo", "UpgradeHpOne", "UpgradeDamageOne", "tapdamagebash", "taparmorbash", "OpenBonusPanel", "buybon1", "ultimebon1", "BuyBonusTwo", "ulb2time", "ulb2uron");
         Assert.Equal(new[] { 10, 0, 0, 0, 1, 1, 0, 1, 0, 1, 1 }, new[] { "money", "bt2buy", "ulhp1tr", "ulur1tr", "damagebashlevel", "armorbashlevel", "bon1", "utimebon1", "bon2", "ultimeb2", "uluronb2" }.Select(Pref));
         Assert.True(Menu.ItemTwoButton.activeSelf);
-        Do("taplevels", "LoadLevelOne", "ToggleUpgradePanel", "ochk=5", "BuyBot1", "upspeed", "upmax");
+        Do("taplevels", "LoadLevelOne", "ToggleUpgradePanel", "ochk=5", "BuyBot1", "upspeed", "upmax", "bonuse1");
         var game = Game;
-        Assert.Equal((5, 0, 1, 1), (game.ochk, game.coltime1, game.colupspeed, game.colupmax));
+        Assert.Equal((5, 0, 1, 1, 0), (game.ochk, game.coltime1, game.colupspeed, game.colupmax, game.bonn1));
     }
 
     [Fact]

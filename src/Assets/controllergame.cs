@@ -23,6 +23,7 @@ public class controllergame : MonoBehaviour
     public float trel;
     public Text OchText;
     public int winn = -1;
+    public int pause = -1;
     public int upgeadpok = -1;
     public int nextl;
 
@@ -167,9 +168,9 @@ public class controllergame : MonoBehaviour
             if (PlayerPrefs.GetInt("bon1") > 0)
             {
                 PlayerPrefs.SetInt("bon1", PlayerPrefs.GetInt("bon1") - 1);
+                bonn1 = 1;
+                BonusOneTime += Time.deltaTime;
             }
-            bonn1 = 1;
-            BonusOneTime += Time.deltaTime;
         }
     }
     public void bonuse2()
@@ -426,8 +427,8 @@ public class controllergame : MonoBehaviour
     public void TogglePause()
     {
         AudioSource.PlayClipAtPoint(click, GameObject.Find("Main Camera").transform.position, 100);
-        winn = winn * -1;
-        if (winn == -1)
+        pause = pause * -1;
+        if (pause == -1)
         {
             Time.timeScale = 1;
         }
