@@ -1113,14 +1113,14 @@ public class minemenecon : MonoBehaviour
     {
         if (PlayerPrefs.GetInt("utimebon1") == 1)
         {
-            ulbon1time.transform.GetChild(1).GetChild(0).GetComponent<Text>().text = zenbon1time + ("$").ToString();
+            ulbon1time.transform.GetChild(1).GetChild(0).GetComponent<Text>().text = zenbon1time + "$";
         }
         if (PlayerPrefs.GetInt("utimebon1") == 2)
         {
-            ulbon1time.transform.GetChild(1).GetChild(0).GetComponent<Text>().text = ("X").ToString();
+            ulbon1time.transform.GetChild(1).GetChild(0).GetComponent<Text>().text = "X";
         }
 
-        buybonn1.transform.GetChild(0).GetComponent<Text>().text = zen1shtbon1 + ("$").ToString();
+        buybonn1.transform.GetChild(0).GetComponent<Text>().text = zen1shtbon1 + "$";
         buybonn1.transform.GetChild(1).GetComponent<Text>().text = PlayerPrefs.GetInt("bon1").ToString();
 
         if (PlayerPrefs.GetInt("damagebashlevel") == 1)
@@ -1141,7 +1141,7 @@ public class minemenecon : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("damagebashlevel") == 5)
         {
-            damagebashzen.text = ("X").ToString();
+            damagebashzen.text = "X";
         }
 
         if (PlayerPrefs.GetInt("armorbashlevel") == 1)
@@ -1162,7 +1162,7 @@ public class minemenecon : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("armorbashlevel") == 5)
         {
-            armorbashzen.text = ("X").ToString();
+            armorbashzen.text = "X";
         }
 
         // обновленние статуса куплено----------------------------
@@ -1267,45 +1267,45 @@ public class minemenecon : MonoBehaviour
         // обновелние кнопки улучшений бона +++++++++
         if (PlayerPrefs.GetInt("ultimeb2") == 1)
         {
-            BonusTwoTimePanel.transform.GetChild(1).GetChild(0).GetComponent<Text>().text = zenulb2time1 + ("$").ToString();
-            BonusTwoTimePanel.transform.GetChild(1).GetChild(0).GetChild(0).GetChild(0).GetComponent<Text>().text = (PlayerPrefs.GetInt("ultimeb2") + ("/") + colb2ultime.ToString());
+            BonusTwoTimePanel.transform.GetChild(1).GetChild(0).GetComponent<Text>().text = zenulb2time1 + "$";
+            BonusTwoTimePanel.transform.GetChild(1).GetChild(0).GetChild(0).GetChild(0).GetComponent<Text>().text = PlayerPrefs.GetInt("ultimeb2") + "/" + colb2ultime.ToString();
         }
         if (PlayerPrefs.GetInt("ultimeb2") == 2)
         {
-            BonusTwoTimePanel.transform.GetChild(1).GetChild(0).GetComponent<Text>().text = zenulb2time2 + ("$").ToString();
-            BonusTwoTimePanel.transform.GetChild(1).GetChild(0).GetChild(0).GetChild(0).GetComponent<Text>().text = (PlayerPrefs.GetInt("ultimeb2") + ("/") + colb2ultime.ToString());
+            BonusTwoTimePanel.transform.GetChild(1).GetChild(0).GetComponent<Text>().text = zenulb2time2 + "$";
+            BonusTwoTimePanel.transform.GetChild(1).GetChild(0).GetChild(0).GetChild(0).GetComponent<Text>().text = PlayerPrefs.GetInt("ultimeb2") + "/" + colb2ultime.ToString();
         }
         if (PlayerPrefs.GetInt("ultimeb2") == 3)
         {
-            BonusTwoTimePanel.transform.GetChild(1).GetChild(0).GetComponent<Text>().text = ("X").ToString();
-            BonusTwoTimePanel.transform.GetChild(1).GetChild(0).GetChild(0).GetChild(0).GetComponent<Text>().text = (PlayerPrefs.GetInt("ultimeb2") + ("/") + colb2ultime.ToString());
+            BonusTwoTimePanel.transform.GetChild(1).GetChild(0).GetComponent<Text>().text = "X";
+            BonusTwoTimePanel.transform.GetChild(1).GetChild(0).GetChild(0).GetChild(0).GetComponent<Text>().text = PlayerPrefs.GetInt("ultimeb2") + "/" + colb2ultime.ToString();
         }
 
         if (PlayerPrefs.GetInt("uluronb2") == 1)
         {
-            BonusTwoDamagePanel.transform.GetChild(1).GetChild(0).GetComponent<Text>().text = zenulb2uron1 + ("$").ToString();
-            BonusTwoDamagePanel.transform.GetChild(1).GetChild(0).GetChild(0).GetChild(0).GetComponent<Text>().text = (PlayerPrefs.GetInt("uluronb2") + ("/") + colb2uluron.ToString());
+            BonusTwoDamagePanel.transform.GetChild(1).GetChild(0).GetComponent<Text>().text = zenulb2uron1 + "$";
+            BonusTwoDamagePanel.transform.GetChild(1).GetChild(0).GetChild(0).GetChild(0).GetComponent<Text>().text = PlayerPrefs.GetInt("uluronb2") + "/" + colb2uluron.ToString();
         }
         if (PlayerPrefs.GetInt("uluronb2") == 2)
         {
-            BonusTwoDamagePanel.transform.GetChild(1).GetChild(0).GetComponent<Text>().text = zenulb2uron2 + ("$").ToString();
-            BonusTwoDamagePanel.transform.GetChild(1).GetChild(0).GetChild(0).GetChild(0).GetComponent<Text>().text = (PlayerPrefs.GetInt("uluronb2") + ("/") + colb2uluron.ToString());
+            BonusTwoDamagePanel.transform.GetChild(1).GetChild(0).GetComponent<Text>().text = zenulb2uron2 + "$";
+            BonusTwoDamagePanel.transform.GetChild(1).GetChild(0).GetChild(0).GetChild(0).GetComponent<Text>().text = PlayerPrefs.GetInt("uluronb2") + "/" + colb2uluron.ToString();
         }
         if (PlayerPrefs.GetInt("uluronb2") == 3)
         {
-            BonusTwoDamagePanel.transform.GetChild(1).GetChild(0).GetComponent<Text>().text = ("X").ToString();
-            BonusTwoDamagePanel.transform.GetChild(1).GetChild(0).GetChild(0).GetChild(0).GetComponent<Text>().text = (PlayerPrefs.GetInt("uluronb2") + ("/") + colb2uluron.ToString());
+            BonusTwoDamagePanel.transform.GetChild(1).GetChild(0).GetComponent<Text>().text = "X";
+            BonusTwoDamagePanel.transform.GetChild(1).GetChild(0).GetChild(0).GetChild(0).GetComponent<Text>().text = PlayerPrefs.GetInt("uluronb2") + "/" + colb2uluron.ToString();
         }
         // обновелние кнопки улучшений бона               |||||||
 
         // обновелние кнопки покупки бона ++++++++
-        butb2.transform.GetChild(0).GetComponent<Text>().text = zenbon2 + ("$").ToString();
+        butb2.transform.GetChild(0).GetComponent<Text>().text = zenbon2 + "$";
         butb2.transform.GetChild(1).GetComponent<Text>().text = PlayerPrefs.GetInt("bon2").ToString();
         // обновелние кнопки покупки бона---------
 
         // на случай если бы пользователь купил бон или улучшил его
-        BonusTwoTimePanel.transform.GetChild(1).GetChild(0).GetChild(0).GetChild(0).GetComponent<Text>().text = (PlayerPrefs.GetInt("ultimeb2") + ("/") + colb2ultime.ToString());
-        BonusTwoDamagePanel.transform.GetChild(1).GetChild(0).GetChild(0).GetChild(0).GetComponent<Text>().text = (PlayerPrefs.GetInt("uluronb2") + ("/") + colb2uluron.ToString());
+        BonusTwoTimePanel.transform.GetChild(1).GetChild(0).GetChild(0).GetChild(0).GetComponent<Text>().text = PlayerPrefs.GetInt("ultimeb2") + "/" + colb2ultime.ToString();
+        BonusTwoDamagePanel.transform.GetChild(1).GetChild(0).GetChild(0).GetChild(0).GetComponent<Text>().text = PlayerPrefs.GetInt("uluronb2") + "/" + colb2uluron.ToString();
         //-----------------------------------
 
 

@@ -211,7 +211,7 @@ public class controllergame : MonoBehaviour
             	colplmxpl = true;
             	zensp.text = zen2sp.ToString();
         	}
-            colsp.text = colupspeed.ToString() + "/" + ("6").ToString();
+            colsp.text = colupspeed.ToString() + "/6";
         }
         if (colupspeed == 2 & colplmxpl == false)
         {
@@ -223,7 +223,7 @@ public class controllergame : MonoBehaviour
                 colplmxpl = true;
                 zensp.text = zen3sp.ToString();
             }
-            colsp.text = colupspeed.ToString() + "/" + ("6").ToString();
+            colsp.text = colupspeed.ToString() + "/6";
         }
         if (colupspeed == 3 & colplmxpl == false)
         {
@@ -235,7 +235,7 @@ public class controllergame : MonoBehaviour
                 colplmxpl = true;
                 zensp.text = zen4sp.ToString();
             }
-            colsp.text = colupspeed.ToString() + "/" + ("6").ToString();
+            colsp.text = colupspeed.ToString() + "/6";
         }
         if (colupspeed == 4 & colplmxpl == false)
         {
@@ -247,7 +247,7 @@ public class controllergame : MonoBehaviour
                 colplmxpl = true;
                 zensp.text = zen5sp.ToString();
             }
-            colsp.text = colupspeed.ToString() + "/" + ("6").ToString();
+            colsp.text = colupspeed.ToString() + "/6";
         }
         if (colupspeed == 5 & colplmxpl == false)
         {
@@ -257,9 +257,9 @@ public class controllergame : MonoBehaviour
                 colupspeed++;
                 ochkpl = ulsp5;
                 colplmxpl = true;
-                zensp.text = ("X").ToString();
+                zensp.text = "X";
             }
-            colsp.text = colupspeed.ToString() + "/" + ("6").ToString();
+            colsp.text = colupspeed.ToString() + "/6";
         }
         colplmxpl = false;
     }
@@ -275,7 +275,7 @@ public class controllergame : MonoBehaviour
 				colplmxpl = true;
 				zenmx.text=zen2mx.ToString();
 			}
-            colm.text = colupmax.ToString() + "/" + ("6").ToString();
+            colm.text = colupmax.ToString() + "/6";
         }
         if (colupmax == 2 & colplmxpl == false)
         {
@@ -287,7 +287,7 @@ public class controllergame : MonoBehaviour
                 colplmxpl = true;
                 zenmx.text = zen3mx.ToString();
             }
-            colm.text = colupmax.ToString() + "/" + ("6").ToString();
+            colm.text = colupmax.ToString() + "/6";
         }
         if (colupmax == 3 & colplmxpl == false)
         {
@@ -299,7 +299,7 @@ public class controllergame : MonoBehaviour
                 colplmxpl = true;
                 zenmx.text = zen4mx.ToString();
             }
-            colm.text = colupmax.ToString() + "/" + ("6").ToString();
+            colm.text = colupmax.ToString() + "/6";
         }
         if (colupmax == 4 & colplmxpl == false)
         {
@@ -311,7 +311,7 @@ public class controllergame : MonoBehaviour
                 colplmxpl = true;
                 zenmx.text = zen5mx.ToString();
             }
-            colm.text = colupmax.ToString() + "/" + ("6").ToString();
+            colm.text = colupmax.ToString() + "/6";
         }
         if (colupmax == 5 & colplmxpl == false)
         {
@@ -321,9 +321,9 @@ public class controllergame : MonoBehaviour
                 colupmax++;
                 mxochk = ulmx5;
                 colplmxpl = true;
-                zenmx.text = ("X").ToString();
+                zenmx.text = "X";
             }
-            colm.text = colupmax.ToString() + "/" + ("6").ToString();
+            colm.text = colupmax.ToString() + "/6";
         }
         colplmxpl = false;
     }
@@ -491,8 +491,8 @@ public class controllergame : MonoBehaviour
         colsp.text = colupspeed.ToString();
         colm.text = colupmax.ToString();
         StartCoroutine(reload(trel));
-        colsp.text = colupspeed.ToString() + "/" + ("6").ToString();
-        colm.text = colupmax.ToString() + "/" + ("6").ToString();
+        colsp.text = colupspeed.ToString() + "/6";
+        colm.text = colupmax.ToString() + "/6";
     }
 
     // Update is called once per frame
@@ -514,7 +514,7 @@ public class controllergame : MonoBehaviour
             AdManager.manager.ShowInterstitial();
             AudioSource.PlayClipAtPoint(lossse, this.transform.position, 100);
             GameObject.Find("spawner").GetComponent<Spawn1>().active = false;
-            winorlos.text = ("Lose").ToString();
+            winorlos.text = "Lose";
             winner.gameObject.SetActive(true);
             dest = true;
             mon.text = PlayerPrefs.GetInt("money").ToString();
@@ -524,7 +524,7 @@ public class controllergame : MonoBehaviour
         {
             AudioSource.PlayClipAtPoint(winnn, this.transform.position, 100);
             GameObject.Find("spawner").GetComponent<Spawn1>().active = false;
-            winorlos.text = ("victory").ToString();
+            winorlos.text = "victory";
             winner.gameObject.SetActive(true);
 
             if (PlayerPrefs.GetInt(lev) == 0)
@@ -541,7 +541,7 @@ public class controllergame : MonoBehaviour
             dest = true;
         }
         OchText.text = ochk.ToString() + "/" + mxochk.ToString();
-        ochp.text = ochkpl.ToString() + "/" + ("s").ToString();
+        ochp.text = ochkpl.ToString() + "/s";
         //! Выгрузка ботов-------------------
         gameObject.transform.parent.GetChild(1).GetComponent<butbot>().col = coltime1;
         gameObject.transform.parent.GetChild(1).GetComponent<butbot>().time = time1;
