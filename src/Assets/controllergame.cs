@@ -574,7 +574,7 @@ public class controllergame : MonoBehaviour
             {
                 time1 = 0;
                 coltime1--;
-                Transform Object = Instantiate(bot1, spawn.transform.position, spawn.transform.rotation);
+                Instantiate(bot1, spawn.transform.position, spawn.transform.rotation);
             }
         }
         if (time22 && coltime2 > 0)
@@ -584,7 +584,7 @@ public class controllergame : MonoBehaviour
             {
                 time2 = 0;
                 coltime2--;
-                Transform Object = Instantiate(bot2, spawn.transform.position, spawn.transform.rotation);
+                Instantiate(bot2, spawn.transform.position, spawn.transform.rotation);
             }
         }
         if (time33 && coltime3 > 0)
@@ -594,7 +594,7 @@ public class controllergame : MonoBehaviour
             {
                 time3 = 0;
                 coltime3--;
-                Transform Object = Instantiate(bot3, spawn.transform.position, spawn.transform.rotation);
+                Instantiate(bot3, spawn.transform.position, spawn.transform.rotation);
             }
         }
         if (time44 && coltime4 > 0)
@@ -604,7 +604,7 @@ public class controllergame : MonoBehaviour
             {
                 time4 = 0;
                 coltime4--;
-                Transform Object = Instantiate(bot4, spawn.transform.position, spawn.transform.rotation);
+                Instantiate(bot4, spawn.transform.position, spawn.transform.rotation);
             }
         }
         if (time55 && coltime5 > 0)
@@ -614,7 +614,7 @@ public class controllergame : MonoBehaviour
             {
                 time5 = 0;
                 coltime5--;
-                Transform Object = Instantiate(bot5, spawn.transform.position, spawn.transform.rotation);
+                Instantiate(bot5, spawn.transform.position, spawn.transform.rotation);
             }
         }
         if (time66 && coltime6 > 0)
@@ -624,7 +624,7 @@ public class controllergame : MonoBehaviour
             {
                 time6 = 0;
                 coltime6--;
-                Transform Object = Instantiate(bot6, spawn.transform.position, spawn.transform.rotation);
+                Instantiate(bot6, spawn.transform.position, spawn.transform.rotation);
             }
         }
         if (time77 && coltime7 > 0)
@@ -634,7 +634,7 @@ public class controllergame : MonoBehaviour
             {
                 time7 = 0;
                 coltime7--;
-                Transform Object = Instantiate(bot7, spawn.transform.position, spawn.transform.rotation);
+                Instantiate(bot7, spawn.transform.position, spawn.transform.rotation);
             }
         }
         if (time88 && coltime8 > 0)
@@ -644,7 +644,7 @@ public class controllergame : MonoBehaviour
             {
                 time8 = 0;
                 coltime8--;
-                Transform Object = Instantiate(bot8, spawn.transform.position, spawn.transform.rotation);
+                Instantiate(bot8, spawn.transform.position, spawn.transform.rotation);
             }
         }
     }
