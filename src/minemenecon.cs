@@ -354,55 +354,55 @@ public class minemenecon : MonoBehaviour
         // обновление цен ++++++++++++++++++
         //для башен++++
 
-        ItemOneButton.gameObject.transform.GetChild(0).GetChild(0).GetComponent<Text>().text = zenbt1.ToString();
-        ItemTwoButton.gameObject.transform.GetChild(0).GetChild(0).GetComponent<Text>().text = zenbt2.ToString();
-        ItemThreeButton.gameObject.transform.GetChild(0).GetChild(0).GetComponent<Text>().text = zenbt3.ToString();
-        ItemFourButton.gameObject.transform.GetChild(0).GetChild(0).GetComponent<Text>().text = zenbt4.ToString();
-        ItemFiveButton.gameObject.transform.GetChild(0).GetChild(0).GetComponent<Text>().text = zenbt5.ToString();
-        ItemSixButton.gameObject.transform.GetChild(0).GetChild(0).GetComponent<Text>().text = zenbt6.ToString();
-        ItemSevenButton.gameObject.transform.GetChild(0).GetChild(0).GetComponent<Text>().text = zenbt7.ToString();
-        ItemEightButton.gameObject.transform.GetChild(0).GetChild(0).GetComponent<Text>().text = zenbt8.ToString();
+        ItemOneButton.transform.GetChild(0).GetChild(0).GetComponent<Text>().text = zenbt1.ToString();
+        ItemTwoButton.transform.GetChild(0).GetChild(0).GetComponent<Text>().text = zenbt2.ToString();
+        ItemThreeButton.transform.GetChild(0).GetChild(0).GetComponent<Text>().text = zenbt3.ToString();
+        ItemFourButton.transform.GetChild(0).GetChild(0).GetComponent<Text>().text = zenbt4.ToString();
+        ItemFiveButton.transform.GetChild(0).GetChild(0).GetComponent<Text>().text = zenbt5.ToString();
+        ItemSixButton.transform.GetChild(0).GetChild(0).GetComponent<Text>().text = zenbt6.ToString();
+        ItemSevenButton.transform.GetChild(0).GetChild(0).GetComponent<Text>().text = zenbt7.ToString();
+        ItemEightButton.transform.GetChild(0).GetChild(0).GetComponent<Text>().text = zenbt8.ToString();
 
         //---------
 
         if (PlayerPrefs.GetInt("bt1buy") == 1)
         {
-            ItemOneButton.transform.gameObject.SetActive(false);
+            ItemOneButton.SetActive(false);
         }
 
         if (PlayerPrefs.GetInt("bt2buy") == 1)
         {
-            ItemTwoButton.transform.gameObject.SetActive(false);
+            ItemTwoButton.SetActive(false);
         }
 
         if (PlayerPrefs.GetInt("bt3buy") == 1)
         {
-            ItemThreeButton.transform.gameObject.SetActive(false);
+            ItemThreeButton.SetActive(false);
         }
 
         if (PlayerPrefs.GetInt("bt4buy") == 1)
         {
-            ItemFourButton.transform.gameObject.SetActive(false);
+            ItemFourButton.SetActive(false);
         }
 
         if (PlayerPrefs.GetInt("bt5buy") == 1)
         {
-            ItemFiveButton.transform.gameObject.SetActive(false);
+            ItemFiveButton.SetActive(false);
         }
 
         if (PlayerPrefs.GetInt("bt6buy") == 1)
         {
-            ItemSixButton.transform.gameObject.SetActive(false);
+            ItemSixButton.SetActive(false);
         }
 
         if (PlayerPrefs.GetInt("bt7buy") == 1)
         {
-            ItemSevenButton.transform.gameObject.SetActive(false);
+            ItemSevenButton.SetActive(false);
         }
 
         if (PlayerPrefs.GetInt("bt8buy") == 1)
         {
-            ItemEightButton.transform.gameObject.SetActive(false);
+            ItemEightButton.SetActive(false);
         }
 
 
@@ -417,7 +417,7 @@ public class minemenecon : MonoBehaviour
             GetComponent<AudioSource>().PlayOneShot(buy, 1f);
 
             PlayerPrefs.SetInt("bt1buy", 1);
-            ItemOneButton.transform.gameObject.SetActive(false);
+            ItemOneButton.SetActive(false);
         }
     }
 
@@ -429,7 +429,7 @@ public class minemenecon : MonoBehaviour
             GetComponent<AudioSource>().PlayOneShot(buy, 1f);
 
             PlayerPrefs.SetInt("bt2buy", 1);
-            ItemTwoButton.transform.gameObject.SetActive(false);
+            ItemTwoButton.SetActive(false);
         }
     }
 
@@ -440,7 +440,7 @@ public class minemenecon : MonoBehaviour
             PlayerPrefs.SetInt("money", PlayerPrefs.GetInt("money") - zenbt3);
             GetComponent<AudioSource>().PlayOneShot(buy, 1f);
             PlayerPrefs.SetInt("bt3buy", 1);
-            ItemThreeButton.transform.gameObject.SetActive(false);
+            ItemThreeButton.SetActive(false);
         }
     }
 
@@ -451,7 +451,7 @@ public class minemenecon : MonoBehaviour
             PlayerPrefs.SetInt("money", PlayerPrefs.GetInt("money") - zenbt4);
             GetComponent<AudioSource>().PlayOneShot(buy, 1f);
             PlayerPrefs.SetInt("bt4buy", 1);
-            ItemFourButton.transform.gameObject.SetActive(false);
+            ItemFourButton.SetActive(false);
         }
     }
 
@@ -462,7 +462,7 @@ public class minemenecon : MonoBehaviour
             PlayerPrefs.SetInt("money", PlayerPrefs.GetInt("money") - zenbt5);
             GetComponent<AudioSource>().PlayOneShot(buy, 1f);
             PlayerPrefs.SetInt("bt5buy", 1);
-            ItemFiveButton.transform.gameObject.SetActive(false);
+            ItemFiveButton.SetActive(false);
         }
     }
 
@@ -473,7 +473,7 @@ public class minemenecon : MonoBehaviour
             PlayerPrefs.SetInt("money", PlayerPrefs.GetInt("money") - zenbt6);
             GetComponent<AudioSource>().PlayOneShot(buy, 1f);
             PlayerPrefs.SetInt("bt6buy", 1);
-            ItemSixButton.transform.gameObject.SetActive(false);
+            ItemSixButton.SetActive(false);
         }
     }
 
@@ -484,7 +484,7 @@ public class minemenecon : MonoBehaviour
             PlayerPrefs.SetInt("money", PlayerPrefs.GetInt("money") - zenbt7);
             GetComponent<AudioSource>().PlayOneShot(buy, 1f);
             PlayerPrefs.SetInt("bt7buy", 1);
-            ItemSevenButton.transform.gameObject.SetActive(false);
+            ItemSevenButton.SetActive(false);
         }
     }
 
@@ -495,7 +495,7 @@ public class minemenecon : MonoBehaviour
             PlayerPrefs.SetInt("money", PlayerPrefs.GetInt("money") - zenbt8);
             GetComponent<AudioSource>().PlayOneShot(buy, 1f);
             PlayerPrefs.SetInt("bt8buy", 1);
-            ItemEightButton.transform.gameObject.SetActive(false);
+            ItemEightButton.SetActive(false);
         }
     }
 

@@ -29,8 +29,8 @@ public class butbot : MonoBehaviour
         else active = false;
         if (active)
         {
-            gameObject.transform.GetChild(2).transform.gameObject.SetActive(true);
-            gameObject.transform.GetChild(1).transform.gameObject.SetActive(true);
+            gameObject.transform.GetChild(2).gameObject.SetActive(true);
+            gameObject.transform.GetChild(1).gameObject.SetActive(true);
             gameObject.transform.GetChild(1).GetComponent<RectTransform>().localScale = new Vector3(time / mxtime, gameObject.transform.GetChild(1).GetComponent<RectTransform>().localScale.y, gameObject.transform.GetChild(1).GetComponent<RectTransform>().localScale.z);
             gameObject.transform.GetChild(2).GetComponent<Text>().text = col.ToString();
         }

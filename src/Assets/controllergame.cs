@@ -180,7 +180,7 @@ public class controllergame : MonoBehaviour
             if (PlayerPrefs.GetInt("bon2") > 0)
             {
                 PlayerPrefs.SetInt("bon2", PlayerPrefs.GetInt("bon2") - 1);
-                bonusse2.gameObject.SetActive(true);
+                bonusse2.SetActive(true);
             }
             bbon2.SetActive(false);
             bon2 = false;
@@ -192,11 +192,11 @@ public class controllergame : MonoBehaviour
         upgeadpok = upgeadpok * -1;
         if (upgeadpok == 1)
         {
-            upgread.gameObject.SetActive(true);
+            upgread.SetActive(true);
         }
         else
         {
-            upgread.gameObject.SetActive(false);
+            upgread.SetActive(false);
         }
     }
     public void upspeed()
@@ -445,12 +445,12 @@ public class controllergame : MonoBehaviour
         {
             if (dest == false)
             {
-                winner.gameObject.SetActive(false);
+                winner.SetActive(false);
             }
         }
         else
         {
-            winner.gameObject.SetActive(true);
+            winner.SetActive(true);
         }
     }
 
@@ -515,7 +515,7 @@ public class controllergame : MonoBehaviour
             AudioSource.PlayClipAtPoint(lossse, this.transform.position, 100);
             GameObject.Find("spawner").GetComponent<Spawn1>().active = false;
             winorlos.text = "Lose";
-            winner.gameObject.SetActive(true);
+            winner.SetActive(true);
             dest = true;
             mon.text = PlayerPrefs.GetInt("money").ToString();
         }
@@ -525,7 +525,7 @@ public class controllergame : MonoBehaviour
             AudioSource.PlayClipAtPoint(winnn, this.transform.position, 100);
             GameObject.Find("spawner").GetComponent<Spawn1>().active = false;
             winorlos.text = "victory";
-            winner.gameObject.SetActive(true);
+            winner.SetActive(true);
 
             if (PlayerPrefs.GetInt(lev) == 0)
             {
